@@ -14,6 +14,7 @@ using OfficeOpenXml.Style;
 using OfficeOpenXml.Drawing.Chart;
 using System.Threading;
 using Newtonsoft.Json;
+using ZENVOVIK.App_Code;
 
 namespace ZENVOVIK
 {
@@ -28,6 +29,15 @@ namespace ZENVOVIK
         int[] AlarmValue = new int[16];
         int[] EthVol = new int[16];
         int[] Range = new int[16];
+
+        int[] MainReading = new int[16];
+        bool[] blnAlarmStat = new bool[16];
+        bool[] blnAlarmPrevStat = new bool[16];
+        bool[] blnFlash = new bool[16];
+        bool[] blnDetectorFail = new bool[16];
+        bool[] blnEHTFail = new bool[16];
+        // The unit shown in the detail panel, 1 to 16; 0 until one is chosen.
+        int SelectedPanel = 0;
 
         decimal[] mulFactor = new decimal[16] { 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1 };
 

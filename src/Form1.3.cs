@@ -102,9 +102,9 @@ namespace ZENVOVIK
             lickey.Text = "#" + customMac.Substring(0, 6) + "-" + customMac.Substring(6);
 
             string fieldsInfo = Environment.CurrentDirectory + "\\fields.htp";
-            strRedLEDPath = Environment.CurrentDirectory + "\\LED_RED.png";
-            strGreenLEDPath = Environment.CurrentDirectory + "\\LED_GREEN.png";
-            strOffLEDPath = Environment.CurrentDirectory + "\\grey-led-md.png";
+            strRedLEDPath = Path.Combine(Environment.CurrentDirectory, "LED_RED.png");
+            strGreenLEDPath = Path.Combine(Environment.CurrentDirectory, "LED_GREEN.png");
+            strOffLEDPath = Path.Combine(Environment.CurrentDirectory, "grey-led-md.png");
             dateChange = false;
 
             sb.Append("Form open initiated..");

@@ -251,9 +251,6 @@ namespace ZENVOVIK
         private void CreateExcel()
         {
 
-            // EPPlus needs a license context set before any package is created.
-            ExcelPackage.LicenseContext = LicenseContext.Commercial;
-
             String path;
             string folder = Environment.CurrentDirectory + "\\" + "ExcelData";
             string path1 = Environment.CurrentDirectory + "\\Alarm_Files";

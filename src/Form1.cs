@@ -1,3 +1,4 @@
+using ZENVOVIK.App_Code;
 using EasyModbus;
 using Newtonsoft.Json;
 using System;
