@@ -367,18 +367,18 @@ namespace ZENVOVIK
                         if (blnAlarmStat[i])
                         {
                             //Writing time of the event occured
-                            worksheet2.Cells[rowNo, 1].Value = (DateTime.Now.ToString("HH:mm:s")).ToString();
+                            worksheet2.Cells[rowNo2, 1].Value = (DateTime.Now.ToString("HH:mm:s")).ToString();
 
                             //Wrriting if the event was that ALarm is ON
-                            worksheet2.Cells[rowNo, i + 2].Value = "On";
+                            worksheet2.Cells[rowNo2, i + 2].Value = "On";
                         }
                         else
                         {
                             //Writing time of the event occured
-                            worksheet2.Cells[rowNo, 1].Value = (DateTime.Now.ToString("HH:mm:s")).ToString();
+                            worksheet2.Cells[rowNo2, 1].Value = (DateTime.Now.ToString("HH:mm:s")).ToString();
 
                             //Wrriting if the event was that ALarm is OFF
-                            worksheet2.Cells[rowNo, i + 2].Value = "Off";
+                            worksheet2.Cells[rowNo2, i + 2].Value = "Off";
                         }
 
                         blnAlarmPrevStat[i] = blnAlarmStat[i];
@@ -643,6 +643,7 @@ namespace ZENVOVIK
             if (!File.Exists(excelPath))
             {
                 MessageBox.Show("File does not exits on selected date:" + strdate);
+                tmrFlash.Start();
             }
             else
             {
@@ -659,6 +660,7 @@ namespace ZENVOVIK
                 catch
                 {
                     MessageBox.Show("The action cant be completed beacuse the file is open in another program", "File read error!!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    tmrFlash.Start();
                     return;
                 }
                 using (MemoryStream memoryStream = new MemoryStream(fileBuffer))
@@ -666,21 +668,20 @@ namespace ZENVOVIK
                     using (var package = new ExcelPackage(memoryStream))
                     {
 
-                        foreach (var worksheet in package.Workbook.Worksheets)
+                        // Only Sheet 1 holds the readings; Sheet 2 holds the alarm changes.
+                        var worksheet = package.Workbook.Worksheets["Sheet 1"];
+                        for (int rw = worksheet.Dimension.Start.Row; rw <= worksheet.Dimension.End.Row; rw++)
                         {
-                            for (int rw = worksheet.Dimension.Start.Row; rw <= worksheet.Dimension.End.Row; rw++)
+                            try
                             {
-                                try
-                                {
-                                    if (worksheet.Cells[rw, 1].Value != null)
-                                        exlTime.Add(worksheet.Cells[rw, 1].Value.ToString());
-                                    if (worksheet.Cells[rw, iselPnl].Value != null)
-                                        exlData.Add(worksheet.Cells[rw, iselPnl].Value.ToString());
-                                }
-                                catch (Exception ex)
-                                {
-                                    MessageBox.Show(ex.ToString());
-                                }
+                                if (worksheet.Cells[rw, 1].Value != null)
+                                    exlTime.Add(worksheet.Cells[rw, 1].Value.ToString());
+                                if (worksheet.Cells[rw, iselPnl].Value != null)
+                                    exlData.Add(worksheet.Cells[rw, iselPnl].Value.ToString());
+                            }
+                            catch (Exception ex)
+                            {
+                                MessageBox.Show(ex.ToString());
                             }
                         }
                     }

@@ -78,9 +78,10 @@ namespace ZENVOVIK
         /// </summary>
         private IPAddress IP;
         /// <summary>
-        /// Null until constructed. Create it before appending to it.
+        /// Created with the form, so the licence check can log to it. Form1_Load starts a new one
+        /// once the check has passed.
         /// </summary>
-        private StringBuilder sb;
+        private StringBuilder sb = new StringBuilder();
         #endregion
         /// <summary>
         /// Defaults to 0 until a value is assigned. Code that uses it as a retention period must
