@@ -9,7 +9,7 @@ using Xunit;
 namespace ZENVOVIK.Tests
 {
     /// <summary>
-    /// The day's workbook: logging and charting.
+    /// The day's workbook: logging, charting and export.
     /// </summary>
     public class WorkbookTests : FormTest
     {
@@ -32,6 +32,38 @@ namespace ZENVOVIK.Tests
         private ExcelWorksheet Sheet(ExcelPackage package, string name)
         {
             return package.Workbook.Worksheets[name];
+        }
+
+        [Fact]
+        public void EachMinuteARowOfAllSixteenReadingsIsAppendedUnderTheirLocations()
+        {
+            Connect();
+            for (int unit = 1; unit <= 16; unit++)
+            {
+                Form.Click(SlotName("btn", unit, "Set"));
+                Form.Get<TextBox>(SlotName("txtLoc", unit)).Text = "Room " + unit;
+                Form.Get<ComboBox>(SlotName("txtReadUnit", unit)).SelectedIndex = unit % 3;
+                Form.Get<ComboBox>(SlotName("cmbMulFactr", unit)).SelectedIndex = 1;
+                Form.Click(SlotName("btn", unit, "Close"));
+                Form.Get<int[]>("MainReading")[unit - 1] = 7 * unit;
+            }
+            Timer minute = Form.Get<Timer>("tmrExcelWrite");
+            Assert.True(minute.Enabled);
+            Assert.Equal(60000, minute.Interval);
+            Form.Call("timer1_Tick", null, EventArgs.Empty);
+
+            using (ExcelPackage package = new ExcelPackage(new FileInfo(Path.Combine(Folder, "ExcelData", Today + ".xlsx"))))
+            {
+                ExcelWorksheet readings = Sheet(package, "Sheet 1");
+                Assert.Equal("Time", readings.Cells[1, 1].Value);
+                for (int unit = 1; unit <= 16; unit++)
+                {
+                    Assert.Equal("Room " + unit, readings.Cells[1, unit + 1].Value);
+                    // Units 1 and 2 of the list are scaled by the factor, 10; CPM is raw.
+                    Assert.Equal(unit % 3 < 2 ? 70.0 * unit : 7.0 * unit, Convert.ToDouble(readings.Cells[2, unit + 1].Value));
+                }
+                Assert.Equal(2, readings.Dimension.End.Row);
+            }
         }
 
         [Fact]
@@ -79,6 +111,36 @@ namespace ZENVOVIK.Tests
             Form.Click("btnShowChart");
             Assert.Single(Dialogs);
             Assert.True(Form.Get<Timer>("tmrFlash").Enabled);
+        }
+
+        [Fact]
+        public void ExportCopiesTheDaysWorkbookToTheChosenFolderButNeverOverAnother()
+        {
+            SetUpUnit1();
+            LogRow(100, false);
+            // The folder dialog starts at the desktop, and is answered with OK.
+            string exported = Path.Combine(Folder, "Exported");
+            Directory.CreateDirectory(exported);
+            Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", exported);
+
+            Form.Get<ToolStripMenuItem>("toolStripMenuItem2").PerformClick();
+            Assert.True(Form.Get<Panel>("pnlExport").Visible);
+            Form.Get<DateTimePicker>("dateTimePicker1").Value = DateTime.Today;
+            Form.Click("btnExpFileOk");
+            Assert.Equal(File.ReadAllBytes(Path.Combine(Folder, "ExcelData", Today + ".xlsx")), File.ReadAllBytes(Path.Combine(exported, Today + ".xlsx")));
+            Assert.False(Form.Get<Panel>("pnlExport").Visible);
+            Assert.Equal("Selected Path", Dialogs.Last());
+
+            Form.Get<ToolStripMenuItem>("toolStripMenuItem2").PerformClick();
+            Form.Click("btnExpFileOk");
+            Assert.Equal(new[] { "Selected Path", "Error" }, Dialogs.Skip(Dialogs.Count - 2));
+            Assert.True(Form.Get<Panel>("pnlExport").Visible);
+
+            Dialogs.Clear();
+            Form.Get<DateTimePicker>("dateTimePicker1").Value = DateTime.Today.AddDays(-3);
+            Form.Click("btnExpFileOk");
+            Assert.Single(Dialogs);
+            Assert.Single(Directory.GetFiles(exported));
         }
 
         /// <summary>
