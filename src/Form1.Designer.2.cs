@@ -303,7 +303,7 @@ namespace ZENVOVIK
                 lblStatus[i].Name = "lblStatus" + slot;
                 lblStatus[i].TabIndex = 39;
                 // 
-                // the slot's last label
+                // the slot's last label, which no code fills
                 // 
                 lblSlot[i].AutoSize = true;
                 lblSlot[i].BackColor = Color.Transparent;
