@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -74,6 +75,10 @@ namespace ZENVOVIK.Tests
     /// </summary>
     public abstract class FormTest : IDisposable
     {
+        // The colours of the red and grey LED images.
+        protected static readonly int Red = Color.FromArgb(220, 0, 0).ToArgb();
+        protected static readonly int Grey = Color.FromArgb(128, 128, 128).ToArgb();
+
         protected readonly string Folder;
         protected readonly TestForm Form;
         protected readonly List<string> Dialogs = new List<string>();
@@ -119,6 +124,11 @@ namespace ZENVOVIK.Tests
             Form.Get<TextBox>("txtIp").Text = "127.0.0.1";
             Form.Get<NumericUpDown>("nmrPortNo").Value = port;
             Form.Click("btnConnect");
+        }
+
+        protected static int LampColour(PictureBox lamp)
+        {
+            return ((Bitmap)lamp.Image).GetPixel(8, 8).ToArgb();
         }
 
         /// <summary>

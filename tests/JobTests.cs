@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -111,7 +110,7 @@ namespace ZENVOVIK.Tests
             Assert.Equal("5", Form.Get<TextBox>("txtDevAdd").Text);
             Assert.Equal("40", Form.Get<TextBox>("txtAlamVal").Text);
             Assert.Equal("CPM", Form.Get<Label>("lblUnit").Text);
-            Assert.Equal(Color.FromArgb(220, 0, 0).ToArgb(), ((Bitmap)Form.Get<PictureBox>("pcbAlarmState").Image).GetPixel(8, 8).ToArgb());
+            Assert.Equal(Red, LampColour(Form.Get<PictureBox>("pcbAlarmState")));
             Form.Click("btnPnlChartClose");
             Assert.False(Form.Get<Panel>("pnlChart").Visible);
 

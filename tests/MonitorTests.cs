@@ -1,6 +1,5 @@
 using System;
 using System.Diagnostics;
-using System.Drawing;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -15,14 +14,6 @@ namespace ZENVOVIK.Tests
     /// </summary>
     public class MonitorTests : FormTest
     {
-        private static readonly int Red = Color.FromArgb(220, 0, 0).ToArgb();
-        private static readonly int Grey = Color.FromArgb(128, 128, 128).ToArgb();
-
-        private static int LampColour(PictureBox lamp)
-        {
-            return ((Bitmap)lamp.Image).GetPixel(8, 8).ToArgb();
-        }
-
         private void Scan()
         {
             Form.Call("tmrModbus_Tick", null, EventArgs.Empty);

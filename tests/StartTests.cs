@@ -11,18 +11,16 @@ namespace ZENVOVIK.Tests
             Connect();
             for (int unit = 1; unit <= 16; unit++)
             {
-                int channel = (unit - 1) / 8 + 1, slot = (unit - 1) % 8 + 1;
-                string cs = channel + "S" + slot;
-                Assert.Same(Form.Get<Panel>(channel == 1 ? "pnlEPT" : "pnlDC"), Form.Get<Panel>("pnl" + channel + "main" + slot).Parent);
-                Assert.Equal(unit, Form.Get<NumericUpDown>("nmrModDev" + cs).Value);
-                Assert.Equal("1", Form.Get<ComboBox>("cmbMulFactr" + cs).Text);
+                Assert.Same(Form.Get<Panel>(unit <= 8 ? "pnlEPT" : "pnlDC"), Form.Get<Panel>(SlotName("pnl", unit, "main")).Parent);
+                Assert.Equal(unit, Form.Get<NumericUpDown>(SlotName("nmrModDev", unit)).Value);
+                Assert.Equal("1", Form.Get<ComboBox>(SlotName("cmbMulFactr", unit)).Text);
 
                 // Settings button and close button.
-                Panel settings = Form.Get<Panel>("pnl" + channel + "Set" + slot);
-                Form.Click("btn" + channel + "Set" + slot);
+                Panel settings = Form.Get<Panel>(SlotName("pnl", unit, "Set"));
+                Form.Click(SlotName("btn", unit, "Set"));
                 Assert.True(settings.Visible);
-                Form.Get<ComboBox>("txtReadUnit" + cs).SelectedIndex = 0;
-                Form.Click("btn" + channel + "Close" + slot);
+                Form.Get<ComboBox>(SlotName("txtReadUnit", unit)).SelectedIndex = 0;
+                Form.Click(SlotName("btn", unit, "Close"));
                 Assert.False(settings.Visible);
 
                 // Numbered button and double-click open the unit's detail panel.
@@ -31,7 +29,7 @@ namespace ZENVOVIK.Tests
                 Assert.True(Form.Get<Panel>("pnlChart").Visible);
                 Form.Click("btnPnlChartClose");
                 Form.Set("SelectedPanel", 0);
-                Form.DoubleClick("pnl" + channel + "main" + slot);
+                Form.DoubleClick(SlotName("pnl", unit, "main"));
                 Assert.Equal(unit, Form.Get<int>("SelectedPanel"));
                 Assert.True(Form.Get<Panel>("pnlChart").Visible);
                 Form.Click("btnPnlChartClose");

@@ -29,11 +29,6 @@ namespace ZENVOVIK.Tests
             Form.Call("timer1_Tick", null, EventArgs.Empty);
         }
 
-        private ExcelWorksheet Sheet(ExcelPackage package, string name)
-        {
-            return package.Workbook.Worksheets[name];
-        }
-
         [Fact]
         public void EachMinuteARowOfAllSixteenReadingsIsAppendedUnderTheirLocations()
         {
@@ -54,7 +49,7 @@ namespace ZENVOVIK.Tests
 
             using (ExcelPackage package = new ExcelPackage(new FileInfo(Path.Combine(Folder, "ExcelData", Today + ".xlsx"))))
             {
-                ExcelWorksheet readings = Sheet(package, "Sheet 1");
+                ExcelWorksheet readings = package.Workbook.Worksheets["Sheet 1"];
                 Assert.Equal("Time", readings.Cells[1, 1].Value);
                 for (int unit = 1; unit <= 16; unit++)
                 {
@@ -75,7 +70,7 @@ namespace ZENVOVIK.Tests
             LogRow(50, false);
             using (ExcelPackage package = new ExcelPackage(new FileInfo(Path.Combine(Folder, "ExcelData", Today + ".xlsx"))))
             {
-                ExcelWorksheet alarms = Sheet(package, "Sheet 2");
+                ExcelWorksheet alarms = package.Workbook.Worksheets["Sheet 2"];
                 Assert.Equal("On", alarms.Cells[2, 2].Value);
                 Assert.Equal("Off", alarms.Cells[3, 2].Value);
                 Assert.Equal(3, alarms.Dimension.End.Row);
