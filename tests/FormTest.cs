@@ -69,9 +69,9 @@ namespace ZENVOVIK.Tests
     }
 
     /// <summary>
-    /// Each test runs in a new temporary working folder that holds the LED images, with a shown
-    /// TestForm. Modal dialogs are answered from a timer on the UI thread, and their captions
-    /// are kept in Dialogs.
+    /// Each test runs in a new temporary working folder that holds the LED images and the
+    /// sounds, with a shown TestForm. Modal dialogs are answered from a timer on the UI thread,
+    /// and their captions are kept in Dialogs.
     /// </summary>
     public abstract class FormTest : IDisposable
     {
@@ -92,8 +92,8 @@ namespace ZENVOVIK.Tests
             Folder = Path.Combine(Path.GetTempPath(), "zenvovik-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Folder);
             string bin = AppDomain.CurrentDomain.BaseDirectory;
-            foreach (string image in new[] { "LED_RED.png", "LED_GREEN.png", "grey-led-md.png" })
-                File.Copy(Path.Combine(bin, image), Path.Combine(Folder, image));
+            foreach (string file in new[] { "LED_RED.png", "LED_GREEN.png", "grey-led-md.png", "warning1.wav", "Beep.wav" })
+                File.Copy(Path.Combine(bin, file), Path.Combine(Folder, file));
             Environment.CurrentDirectory = Folder;
             // As Form1_Load sets them.
             Form1.delete_file_in_days = -30;
