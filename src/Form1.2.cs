@@ -573,7 +573,7 @@ namespace ZENVOVIK
                     SelectedPanel = i + 1;
             }
             txtDevAdd.Text = Convert.ToString(nmrModDev[SelectedPanel - 1].Value);
-            lblUnit.Text = cmbUnit[SelectedPanel - 1].GetItemText(cmbUnit[SelectedPanel - 1].SelectedItem);
+            lblUnit.Text = cmbUnit[SelectedPanel - 1].Text;
             pnlChart.Visible = true;
         }
 

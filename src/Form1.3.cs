@@ -179,7 +179,7 @@ namespace ZENVOVIK
                     arrMulFactr[i].SelectedIndex = Convert.ToInt16(tr.ReadLine());
                     arrMake[i].Text = tr.ReadLine();
                     arrLblMake[i].Text = arrMake[i].Text;
-                    arrLblUnit[i].Text = arrUnit[i].GetItemText(arrUnit[i].SelectedItem);
+                    arrLblUnit[i].Text = arrUnit[i].Text;
                     // The factor is parsed from the selected item's display text, so every item in
                     // the factor combos must be a decimal string.
                     mulFactor[i] = Convert.ToDecimal(arrMulFactr[i].GetItemText(arrMulFactr[i].SelectedItem));
@@ -398,7 +398,7 @@ namespace ZENVOVIK
                 arrLblLoc[g].Text = arrLblLoc[g].Text.Replace(' ', '\n');
                 arrLblTag[g].Text = arrLocation[g].Text;
                 Location[g] = arrLocation[g].Text;
-                arrLblUnit[g].Text = arrUnit[g].GetItemText(arrUnit[g].SelectedItem);
+                arrLblUnit[g].Text = arrUnit[g].Text;
                 arrLblMake[g].Text = arrMake[g].Text;
                 // A device id above 255 throws here.
                 ModId[g] = Convert.ToByte(arrModId[g].Value);

@@ -934,7 +934,7 @@ namespace ZENVOVIK
             txtAlamVal.Text = Convert.ToString(AlarmValue[pnl]);
             txtEhtVolt.Text = Convert.ToString(EthVol[pnl]);
             txtRange.Text = Convert.ToString(Range[pnl]);
-            lblUnit.Text = cbo[pnl].GetItemText(cbo[pnl].SelectedItem);
+            lblUnit.Text = cbo[pnl].Text;
 
             chart1.Series.Clear();
             chart1.Titles.Clear();

@@ -15,7 +15,7 @@ namespace ZENVOVIK.Tests
     public class JobTests : FormTest
     {
         [Fact]
-        public void SlotSettingsAreAppliedOnCloseAndAnEmptyTagKeepsThePanelOpen()
+        public void SlotSettingsAreAppliedOnCloseAndAnEmptyTagOrUnitKeepsThePanelOpen()
         {
             Connect();
             Form.Click("btn1Set2");
@@ -40,6 +40,12 @@ namespace ZENVOVIK.Tests
             Form.Click("btn1Close2");
             Assert.True(Form.Get<Panel>("pnl1Set2").Visible);
             Assert.Equal("Please Enter Tag Name", Form.Get<ErrorProvider>("errMain").GetError(Form.Get<TextBox>("txtTag1S2")));
+
+            // A slot whose reading unit was never chosen.
+            Form.Click("btn1Set3");
+            Form.Click("btn1Close3");
+            Assert.True(Form.Get<Panel>("pnl1Set3").Visible);
+            Assert.Equal("Please select Unit", Form.Get<ErrorProvider>("errMain").GetError(Form.Get<ComboBox>("txtReadUnit1S3")));
         }
 
         [Fact]
@@ -113,12 +119,19 @@ namespace ZENVOVIK.Tests
             Assert.Equal(Red, LampColour(Form.Get<PictureBox>("pcbAlarmState")));
             Form.Click("btnPnlChartClose");
             Assert.False(Form.Get<Panel>("pnlChart").Visible);
+            // Slots 6 and 15 never had their reading unit chosen.
+            Form.Click("btn6");
+            Assert.True(Form.Get<Panel>("pnlChart").Visible);
+            Assert.Equal("", Form.Get<Label>("lblUnit").Text);
 
             Form.DoubleClick("pnl2main6");
             Assert.True(Form.Get<Panel>("pnlChart").Visible);
             Assert.Equal(14, Form.Get<int>("SelectedPanel"));
             Assert.Equal("14", Form.Get<TextBox>("txtDevAdd").Text);
             Assert.Equal("mR/Hr", Form.Get<Label>("lblUnit").Text);
+            Form.DoubleClick("pnl2main7");
+            Assert.Equal("15", Form.Get<TextBox>("txtDevAdd").Text);
+            Assert.Equal("", Form.Get<Label>("lblUnit").Text);
         }
 
         [Fact]
