@@ -84,12 +84,32 @@ namespace ZENVOVIK
 
         void Receive(IAsyncResult ar)
         {
+            // The datagram is handled on the UI thread, which owns the controls and the log
+            // builder. Once the form is gone there is nowhere left to show it.
+            if (InvokeRequired)
+            {
+                try
+                {
+                    BeginInvoke(new AsyncCallback(Receive), ar);
+                }
+                catch (InvalidOperationException) { }
+                return;
+            }
             int readValue;
             int tempAlarmCount = 0;
             IPEndPoint ip = new IPEndPoint(IPAddress.Any, PORT_NUMBER);
 
             //block until received     
-            byte[] bytes = udp.EndReceive(ar, ref ip);
+            byte[] bytes;
+            try
+            {
+                bytes = udp.EndReceive(ar, ref ip);
+            }
+            catch (ObjectDisposedException)
+            {
+                // Udp_Stop closed the socket while this receive was pending.
+                return;
+            }
             string message = Encoding.ASCII.GetString(bytes);
 
             string tmpStr = message.Remove(message.Length - 1);

@@ -43,9 +43,13 @@ namespace ZENVOVIK.Tests
         [Fact]
         public void ReadingsReachTheirUnitsAndMalformedDatagramsAreLoggedNotApplied()
         {
+            // The status bar is the UI thread's to change, not the receiving pool thread's.
+            int countThread = 0;
+            Form.Get<ToolStripStatusLabel>("tssUDPCount").TextChanged += (sender, e) => countThread = System.Threading.Thread.CurrentThread.ManagedThreadId;
             Form.Udp_Start();
             using (new Monitors("1:120:1", "16:950:12"))
                 WaitFor(() => Form.Get<int[]>("MainReading")[0] == 120 && Form.Get<int[]>("MainReading")[15] == 950);
+            Assert.Equal(System.Threading.Thread.CurrentThread.ManagedThreadId, countThread);
             Assert.True(Form.Get<bool[]>("blnAlarmStat")[0]);
             Assert.False(Form.Get<bool[]>("blnFlash")[0]);
             Assert.False(Form.Get<bool[]>("blnAlarmStat")[15]);
