@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -16,6 +17,22 @@ namespace ZENVOVIK
     {
 
         #region Timer
+        // Each LED image is loaded from its file once and then shared by every lamp that shows it,
+        // and one reading font serves every reading label, so the ticks make no new ones.
+        private readonly Dictionary<string, Image> ledImages = new Dictionary<string, Image>();
+        private readonly Font readingFont = new Font("DFGothic-EB", 50, FontStyle.Bold);
+
+        private Image LEDImage(string path)
+        {
+            Image image;
+            if (!ledImages.TryGetValue(path, out image))
+            {
+                image = Image.FromFile(path);
+                ledImages.Add(path, image);
+            }
+            return image;
+        }
+
         /// <summary>
         /// Runs on the UI thread once per poll interval and shows whatever the background worker
         /// last stored in the shared arrays. Index i runs 0..15; units 0..7 belong to the first row
@@ -68,14 +85,14 @@ namespace ZENVOVIK
                     pctDET_Fail.Image = PctDet[i].Image;
 
                     if (blnFlash[i])
-                        pcbAlmCond.Image = Image.FromFile(strRedLEDPath);
+                        pcbAlmCond.Image = LEDImage(strRedLEDPath);
                     else
-                        pcbAlmCond.Image = Image.FromFile(strOffLEDPath);
+                        pcbAlmCond.Image = LEDImage(strOffLEDPath);
 
                     if (blnAlarmStat[i])
-                        pcbAlarmState.Image = Image.FromFile(strRedLEDPath);
+                        pcbAlarmState.Image = LEDImage(strRedLEDPath);
                     else
-                        pcbAlarmState.Image = Image.FromFile(strOffLEDPath);
+                        pcbAlarmState.Image = LEDImage(strOffLEDPath);
                 }
 
                 // Show the values read from modbus if the socket is enabled
@@ -96,7 +113,7 @@ namespace ZENVOVIK
                         if (cbo[i].SelectedIndex < 2)
                         {
                             lblReading[i].Location = new Point(56, 25);
-                            lblReading[i].Font = new Font("DFGothic-EB", 50, FontStyle.Bold);
+                            lblReading[i].Font = readingFont;
                             lblReading[i].Text = Math.Round(Convert.ToDecimal(MainReading[i]) * mulFactor[i], 3).ToString();
                             upDate[i] = Math.Round(Convert.ToDecimal(MainReading[i]) * mulFactor[i], 3);
                         }
@@ -112,20 +129,20 @@ namespace ZENVOVIK
                         // update EHT Fail
                         if (blnEHTFail[i])
                         {
-                            PctHT[i].Image = Image.FromFile(strRedLEDPath);
+                            PctHT[i].Image = LEDImage(strRedLEDPath);
                             sb.AppendLine("EHT Fail - " + i.ToString());
                         }
                         else
-                        { PctHT[i].Image = Image.FromFile(strOffLEDPath); }
+                        { PctHT[i].Image = LEDImage(strOffLEDPath); }
 
                         // update DET Fail
                         if (blnDetectorFail[i])
                         {
-                            PctDet[i].Image = Image.FromFile(strRedLEDPath);
+                            PctDet[i].Image = LEDImage(strRedLEDPath);
                             sb.AppendLine("Detector Fail - " + i.ToString());
                         }
                         else
-                        { PctDet[i].Image = Image.FromFile(strOffLEDPath); }
+                        { PctDet[i].Image = LEDImage(strOffLEDPath); }
 
 
                     }
@@ -197,13 +214,13 @@ namespace ZENVOVIK
                         if (blnFlash[i] ^ blnAlarmStat[i])
                         {
 
-                            PctAlm[i].Image = Image.FromFile(strGreenLEDPath);
+                            PctAlm[i].Image = LEDImage(strGreenLEDPath);
                         }
                     }
                     // if both flag are false update Alarm Indi Led to Off state
                     if (!blnFlash[i] && !blnAlarmStat[i])
                     {
-                        PctAlm[i].Image = Image.FromFile(strOffLEDPath);
+                        PctAlm[i].Image = LEDImage(strOffLEDPath);
                     }
 
                 }
@@ -425,12 +442,12 @@ namespace ZENVOVIK
 
                         if (blnSet[i])
                         {
-                            PctAlm[i].Image = Image.FromFile(strRedLEDPath);
+                            PctAlm[i].Image = LEDImage(strRedLEDPath);
                             sb.AppendLine("Alarm - Alarm Generated - " + i);
                         }
                         else
                         {
-                            PctAlm[i].Image = Image.FromFile(strOffLEDPath);
+                            PctAlm[i].Image = LEDImage(strOffLEDPath);
                         }
                     }
                 }
@@ -918,14 +935,14 @@ namespace ZENVOVIK
             pctDET_Fail.Image = PctDet[pnl].Image;
 
             if (blnFlash[pnl])
-                pcbAlmCond.Image = Image.FromFile(strRedLEDPath);
+                pcbAlmCond.Image = LEDImage(strRedLEDPath);
             else
-                pcbAlmCond.Image = Image.FromFile(strOffLEDPath);
+                pcbAlmCond.Image = LEDImage(strOffLEDPath);
 
             if (blnAlarmStat[pnl])
-                pcbAlarmState.Image = Image.FromFile(strRedLEDPath);
+                pcbAlarmState.Image = LEDImage(strRedLEDPath);
             else
-                pcbAlarmState.Image = Image.FromFile(strOffLEDPath);
+                pcbAlarmState.Image = LEDImage(strOffLEDPath);
 
 
             // The device address shown is the local numeric setting, not a value read back from

@@ -89,6 +89,14 @@ namespace ZENVOVIK.Tests
             Assert.Equal(Grey, LampColour(Form.Get<PictureBox>("pcbAlarm11")));
             Assert.Equal("SPARE", Form.Get<Label>("lblReading1S2").Text);
 
+            // The next reading shows in the same lamp image and font, not in new ones.
+            System.Drawing.Image lamp = Form.Get<PictureBox>("pcbEHT11").Image;
+            System.Drawing.Font font = Form.Get<Label>("lblReading1S1").Font;
+            Form.Get<bool[]>("blnEnble")[0] = true;
+            Scan();
+            Assert.Same(lamp, Form.Get<PictureBox>("pcbEHT11").Image);
+            Assert.Same(font, Form.Get<Label>("lblReading1S1").Font);
+
             Scan();
             Scan();
             Assert.Equal("Active", Form.Get<Label>("lblStatus1S1").Text);
@@ -105,9 +113,13 @@ namespace ZENVOVIK.Tests
             PictureBox lamp = Form.Get<PictureBox>("pcbAlarm11");
             Form.Call("tmrFlash_Tick", null, EventArgs.Empty);
             int first = LampColour(lamp);
+            System.Drawing.Image image = lamp.Image;
             Form.Call("tmrFlash_Tick", null, EventArgs.Empty);
             Assert.Contains(first, new[] { Red, Grey });
             Assert.Equal(first == Red ? Grey : Red, LampColour(lamp));
+            // The lamp goes back to the image it had, not to a new one loaded again.
+            Form.Call("tmrFlash_Tick", null, EventArgs.Empty);
+            Assert.Same(image, lamp.Image);
         }
 
         [Fact]
