@@ -182,7 +182,7 @@ namespace ZENVOVIK
                     ModbusReadInputValue = modbusClient.ReadInputRegisters(1, 1);
                     txtEhtVolt.Text = ModbusReadInputValue[0].ToString();
                 }
-                catch (System.IO.IOException ex)
+                catch (Exception ex)
                 {
                     sb.AppendLine("Error - Read Error on Read button:" + ex);
                 }
@@ -191,6 +191,7 @@ namespace ZENVOVIK
             catch (Exception ex)
             {
                 sb.AppendLine("Error - Modbus connection error on Read button:" + ex);
+                toolStripStatusLabel1.Text = "Error - Read failed!!";
             }
         }
 
@@ -379,8 +380,8 @@ namespace ZENVOVIK
                             txtRange.Text = ModbusReadHoldValue[1].ToString();
                             txtDevAdd.Text = ModbusReadHoldValue[2].ToString();
                             // The text boxes are parsed back as Int16. A register value above
-                            // 32767 makes Convert.ToInt16 throw OverflowException, which the outer
-                            // catch logs as a connection error.
+                            // 32767 makes Convert.ToInt16 throw OverflowException, which the catch
+                            // below logs as a read error.
                             AlarmValue[SelectedPanel - 1] = Convert.ToInt16(txtAlamVal.Text);
                             Range[SelectedPanel - 1] = Convert.ToInt16(txtRange.Text);
                             readInc++;
@@ -398,7 +399,7 @@ namespace ZENVOVIK
                             break;
                     }
                 }
-                catch (System.IO.IOException ex)
+                catch (Exception ex)
                 {
                     sb.AppendLine("Error - Read Error on Read button:" + ex);
                     toolStripStatusLabel1.Text = "Error - Read failed!!";
@@ -408,6 +409,7 @@ namespace ZENVOVIK
             catch (Exception ex)
             {
                 sb.AppendLine("Error - Modbus connection error on Read button:" + ex);
+                toolStripStatusLabel1.Text = "Error - Read failed!!";
             }
             // The same stop as in case 1, so a panel that never answers cannot keep the button
             // disabled.
