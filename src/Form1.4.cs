@@ -106,6 +106,7 @@ namespace ZENVOVIK
                         blnEnble[i] = false;
 
                         inactiveCount[i] = 0;
+                        lblReading[i].Enabled = true;
                         lblReading[i].ForeColor = Color.Red;
                         upDate[i] = MainReading[i];
 
@@ -477,7 +478,7 @@ namespace ZENVOVIK
                 }                
             }
             else
-                EHT_DET_Fail_Count = 0;
+                Eht_Det_IntCount = 0;
 
 
         }
@@ -548,6 +549,7 @@ namespace ZENVOVIK
             catch (Exception)
             {
                 sb.AppendLine("Error - Modbus connection error on Write button ");
+                toolStripStatusLabel1.Text = "Error - Write failed!!";
             }
         }
 
@@ -576,6 +578,7 @@ namespace ZENVOVIK
                 catch (Exception)
                 {
                     sb.AppendLine("Error - Write Error on ACK button ");
+                    MessageBox.Show("Failed to write ACK bit", "Write error!!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 modbusClient.Disconnect();
             }
@@ -620,6 +623,7 @@ namespace ZENVOVIK
             catch (Exception)
             {
                 sb.AppendLine("Error - Modbus connection error on Reset button ");
+                MessageBox.Show("Failed to write RESET bit", "Write error!!", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             btnReset.Enabled = true;
             Cursor = Cursors.Default;
