@@ -555,12 +555,13 @@ namespace ZENVOVIK
 
         public void Udp_Send(string message)
         {
-            UdpClient client = new UdpClient();
-            IPEndPoint endpoint = new IPEndPoint(IPAddress.Parse(IpMain), 10006);
-            byte[] data = Encoding.ASCII.GetBytes(message);
+            using (UdpClient client = new UdpClient())
+            {
+                IPEndPoint endpoint = new IPEndPoint(IPAddress.Parse(IpMain), 10006);
+                byte[] data = Encoding.ASCII.GetBytes(message);
 
-            client.Send(data, data.Length, endpoint);
-            client.Close();
+                client.Send(data, data.Length, endpoint);
+            }
 
             Console.WriteLine("Sent: {0} ", message);
         }
@@ -654,7 +655,6 @@ namespace ZENVOVIK
                     pnlEPT.Enabled = true;
                     pnlDC.Enabled = true;
                     tmrModbus.Enabled = false;
-                    Environment.Exit(0);
                 }
                 else
                 {
@@ -662,13 +662,12 @@ namespace ZENVOVIK
                     return;
                 }
             }
-            else
-                Environment.Exit(0);
             try
             {
                 modbusClient.Disconnect();
             }
             catch { }
+            Environment.Exit(0);
         }
     }
 }
