@@ -117,7 +117,7 @@ namespace ZENVOVIK
             {
                 arrLblReading[i].Text = "";
                 arrLblReading[i].Location = new Point(52, 30);
-                arrLblReading[i].Font = new Font("DFGothic-EB", 50, FontStyle.Bold);
+                arrLblReading[i].Font = readingFont;
                 arrLblUnit[i].Font = new Font("Lucida Fax", 17, FontStyle.Bold | FontStyle.Italic);
                 arrLblUnit[i].Location = new Point(152, 87);
                 arrLblLoc[i].Font = new Font("Microsoft YaHei", 16, FontStyle.Bold);
