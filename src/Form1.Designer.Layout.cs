@@ -12,7 +12,7 @@ namespace ZENVOVIK
         /// one loop with the values InitializeComponent gives slot 4 of channel 1. The slots sit in
         /// a grid of two columns and four rows, pnlEPT for channel 1 and pnlDC for channel 2.
         /// </summary>
-        private void InitializeComponentPart2()
+        private void InitializeSlots()
         {
             Panel[] pnlMain = { pnl1main1, pnl1main2, pnl1main3, pnl1main4, pnl1main5, pnl1main6, pnl1main7, pnl1main8, pnl2main1, pnl2main2, pnl2main3, pnl2main4, pnl2main5, pnl2main6, pnl2main7, pnl2main8 };
             Panel[] pnlSet = { pnl1Set1, pnl1Set2, pnl1Set3, pnl1Set4, pnl1Set5, pnl1Set6, pnl1Set7, pnl1Set8, pnl2Set1, pnl2Set2, pnl2Set3, pnl2Set4, pnl2Set5, pnl2Set6, pnl2Set7, pnl2Set8 };
@@ -359,7 +359,7 @@ namespace ZENVOVIK
         #endregion
 
         #region Channels and connection
-        private void InitializeComponentPart3()
+        private void InitializeChannelsAndConnection()
         {
             // 
             // pnlDC
@@ -555,7 +555,7 @@ namespace ZENVOVIK
         #endregion
 
         #region Menu and status bar
-        private void InitializeComponentPart4()
+        private void InitializeMenuAndStatusBar()
         {
             // 
             // menuStrip1
@@ -698,7 +698,7 @@ namespace ZENVOVIK
         #endregion
 
         #region Unit detail panel
-        private void InitializeComponentPart5()
+        private void InitializeUnitPanel()
         {
             System.Windows.Forms.DataVisualization.Charting.ChartArea chartArea1 = new System.Windows.Forms.DataVisualization.Charting.ChartArea();
             // 
@@ -908,7 +908,7 @@ namespace ZENVOVIK
         #endregion
 
         #region About, export, components
-        private void InitializeComponentPart6()
+        private void InitializeAboutAndExport()
         {
             // 
             // pnlAbt
@@ -1049,7 +1049,7 @@ namespace ZENVOVIK
         #endregion
 
         #region Form
-        private void InitializeComponentPart7()
+        private void InitializeForm()
         {
             Panel[] pnlMain = { pnl1main1, pnl1main2, pnl1main3, pnl1main4, pnl1main5, pnl1main6, pnl1main7, pnl1main8, pnl2main1, pnl2main2, pnl2main3, pnl2main4, pnl2main5, pnl2main6, pnl2main7, pnl2main8 };
             Panel[] pnlSet = { pnl1Set1, pnl1Set2, pnl1Set3, pnl1Set4, pnl1Set5, pnl1Set6, pnl1Set7, pnl1Set8, pnl2Set1, pnl2Set2, pnl2Set3, pnl2Set4, pnl2Set5, pnl2Set6, pnl2Set7, pnl2Set8 };

@@ -1107,12 +1107,12 @@ namespace ZENVOVIK
             this.btn4.TabIndex = 37;
             this.btn4.UseVisualStyleBackColor = false;
             this.btn4.Click += new System.EventHandler(this.btn4_Click);
-            InitializeComponentPart2();
-            InitializeComponentPart3();
-            InitializeComponentPart4();
-            InitializeComponentPart5();
-            InitializeComponentPart6();
-            InitializeComponentPart7();
+            InitializeSlots();
+            InitializeChannelsAndConnection();
+            InitializeMenuAndStatusBar();
+            InitializeUnitPanel();
+            InitializeAboutAndExport();
+            InitializeForm();
         }
     }
 }
