@@ -13,7 +13,6 @@ namespace ZENVOVIK
     public partial class Form1 : Form
     {
         #region ZENVOVIK
-        #region ZENVOVIK-01-00099
         /// <summary>
         /// Each panel button records its number (11 to 16) and shows that panel's chart. tmrRead
         /// uses SelectedPanel to pick the unit ID.
@@ -23,46 +22,35 @@ namespace ZENVOVIK
             SelectedPanel = 11;
             ShowChartPnl(11);
         }
-        #endregion
 
-        #region ZENVOVIK-02-00193
         private void btn12_Click(object sender, EventArgs e)
         {
             SelectedPanel = 12;
             ShowChartPnl(12);
         }
-        #endregion
 
-        #region ZENVOVIK-03-00330
         private void btn13_Click(object sender, EventArgs e)
         {
             SelectedPanel = 13;
             ShowChartPnl(13);
         }
-        #endregion
 
-        #region ZENVOVIK-04-00164
         private void btn14_Click(object sender, EventArgs e)
         {
             SelectedPanel = 14;
             ShowChartPnl(14);
         }
-        #endregion
-        #region ZENVOVIK-05-03254
         private void btn15_Click(object sender, EventArgs e)
         {
             SelectedPanel = 15;
             ShowChartPnl(15);
         }
-        #endregion
 
-        #region ZENVOVIK-06-00221
         private void btn16_Click(object sender, EventArgs e)
         {
             SelectedPanel = 16;
             ShowChartPnl(16);
         }
-        #endregion
 
         #endregion
         /// <summary>
