@@ -262,7 +262,7 @@ namespace ZENVOVIK
                 }
                 // Each factor list starts on "1", the default of mulFactor.
                 cmbMulFactr[i].SelectedIndex = 0;
-                pnlMain[i].DoubleClick += new System.EventHandler(this.doublbCli);
+                pnlMain[i].DoubleClick += new System.EventHandler(this.pnlMain_DoubleClick);
                 // 
                 // lblReadingXSY
                 // 

@@ -350,76 +350,76 @@ namespace ZENVOVIK
             CheckBox[] arrEnble = { chkEnable1S1, chkEnable1S2, chkEnable1S3, chkEnable1S4, chkEnable1S5, chkEnable1S6, chkEnable1S7, chkEnable1S8, chkEnable2S1, chkEnable2S2, chkEnable2S3, chkEnable2S4, chkEnable2S5, chkEnable2S6, chkEnable2S7, chkEnable2S8 };
             ComboBox[] arrMulFactr = { cmbMulFactr1S1, cmbMulFactr1S2, cmbMulFactr1S3, cmbMulFactr1S4, cmbMulFactr1S5, cmbMulFactr1S6, cmbMulFactr1S7, cmbMulFactr1S8, cmbMulFactr2S1, cmbMulFactr2S2, cmbMulFactr2S3, cmbMulFactr2S4, cmbMulFactr2S5, cmbMulFactr2S6, cmbMulFactr2S7, cmbMulFactr2S8 };
             Panel[] arrPnl = { pnl1Set1, pnl1Set2, pnl1Set3, pnl1Set4, pnl1Set5, pnl1Set6, pnl1Set7, pnl1Set8, pnl2Set1, pnl2Set2, pnl2Set3, pnl2Set4, pnl2Set5, pnl2Set6, pnl2Set7, pnl2Set8 };
-            int g = 0;
+            int unitIndex = 0;
 
             // A sender that is none of these buttons falls back to sensor 0.
-            if (sender == btn1Close1) g = 0;
-            else if (sender == btn1Close2) g = 1;
-            else if (sender == btn1Close3) g = 2;
-            else if (sender == btn1Close4) g = 3;
-            else if (sender == btn1Close5) g = 4;
-            else if (sender == btn1Close6) g = 5;
-            else if (sender == btn1Close7) g = 6;
-            else if (sender == btn1Close8) g = 7;
-            else if (sender == btn2Close1) g = 8;
-            else if (sender == btn2Close2) g = 9;
-            else if (sender == btn2Close3) g = 10;
-            else if (sender == btn2Close4) g = 11;
-            else if (sender == btn2Close5) g = 12;
-            else if (sender == btn2Close6) g = 13;
-            else if (sender == btn2Close7) g = 14;
-            else if (sender == btn2Close8) g = 15;
+            if (sender == btn1Close1) unitIndex = 0;
+            else if (sender == btn1Close2) unitIndex = 1;
+            else if (sender == btn1Close3) unitIndex = 2;
+            else if (sender == btn1Close4) unitIndex = 3;
+            else if (sender == btn1Close5) unitIndex = 4;
+            else if (sender == btn1Close6) unitIndex = 5;
+            else if (sender == btn1Close7) unitIndex = 6;
+            else if (sender == btn1Close8) unitIndex = 7;
+            else if (sender == btn2Close1) unitIndex = 8;
+            else if (sender == btn2Close2) unitIndex = 9;
+            else if (sender == btn2Close3) unitIndex = 10;
+            else if (sender == btn2Close4) unitIndex = 11;
+            else if (sender == btn2Close5) unitIndex = 12;
+            else if (sender == btn2Close6) unitIndex = 13;
+            else if (sender == btn2Close7) unitIndex = 14;
+            else if (sender == btn2Close8) unitIndex = 15;
 
             // When a check fails, the settings panel stays open, but the values below are still
             // applied to the display.
-            if (arrTagName[g].Text == "")
+            if (arrTagName[unitIndex].Text == "")
             {
-                errMain.SetError(arrTagName[g], "Please Enter Tag Name"); flag = 1;
+                errMain.SetError(arrTagName[unitIndex], "Please Enter Tag Name"); flag = 1;
             }
-            if (arrLocation[g].Text == "")
+            if (arrLocation[unitIndex].Text == "")
             {
-                errMain.SetError(arrLocation[g], "Please Enter Location Name"); flag = 1;
+                errMain.SetError(arrLocation[unitIndex], "Please Enter Location Name"); flag = 1;
             }
-            if (arrUnit[g].Text == "")
+            if (arrUnit[unitIndex].Text == "")
             {
-                errMain.SetError(arrUnit[g], "Please select Unit"); flag = 1;
+                errMain.SetError(arrUnit[unitIndex], "Please select Unit"); flag = 1;
             }
-            if (arrModId[g].Value < 1)
+            if (arrModId[unitIndex].Value < 1)
             {
 
-                errMain.SetError(arrModId[g], "Please Select Proper Device ID"); flag = 1;
+                errMain.SetError(arrModId[unitIndex], "Please Select Proper Device ID"); flag = 1;
             }
 
             // Live values such as device id and factor are copied from the editors only when the
             // sensor is enabled.
-            if (arrEnble[g].Checked)
+            if (arrEnble[unitIndex].Checked)
             {
-                arrLblLoc[g].Text = arrTagName[g].Text;
-                arrLblLoc[g].Text = arrLblLoc[g].Text.Replace(' ', '\n');
-                arrLblTag[g].Text = arrLocation[g].Text;
-                Location[g] = arrLocation[g].Text;
-                arrLblUnit[g].Text = arrUnit[g].Text;
-                arrLblMake[g].Text = arrMake[g].Text;
+                arrLblLoc[unitIndex].Text = arrTagName[unitIndex].Text;
+                arrLblLoc[unitIndex].Text = arrLblLoc[unitIndex].Text.Replace(' ', '\n');
+                arrLblTag[unitIndex].Text = arrLocation[unitIndex].Text;
+                Location[unitIndex] = arrLocation[unitIndex].Text;
+                arrLblUnit[unitIndex].Text = arrUnit[unitIndex].Text;
+                arrLblMake[unitIndex].Text = arrMake[unitIndex].Text;
                 // A device id above 255 throws here.
-                ModId[g] = Convert.ToByte(arrModId[g].Value);
-                mulFactor[g] = Convert.ToDecimal(arrMulFactr[g].GetItemText(arrMulFactr[g].SelectedItem));
-                arrLblSts[g].Visible = true;
-                arrLblTag[g].Visible = true;
-                arrLblLoc[g].Visible = true;
-                arrLblReading[g].Visible = true;
-                arrLblReading[g].Text = "";
-                arrLblUnit[g].Visible = true;
-                blnUsarEnble[g] = true;
+                ModId[unitIndex] = Convert.ToByte(arrModId[unitIndex].Value);
+                mulFactor[unitIndex] = Convert.ToDecimal(arrMulFactr[unitIndex].GetItemText(arrMulFactr[unitIndex].SelectedItem));
+                arrLblSts[unitIndex].Visible = true;
+                arrLblTag[unitIndex].Visible = true;
+                arrLblLoc[unitIndex].Visible = true;
+                arrLblReading[unitIndex].Visible = true;
+                arrLblReading[unitIndex].Text = "";
+                arrLblUnit[unitIndex].Visible = true;
+                blnUsarEnble[unitIndex] = true;
             }
             else
             {
-                arrLblSts[g].Visible = false;
-                arrLblTag[g].Visible = false;
-                arrLblLoc[g].Visible = false;
-                arrLblUnit[g].Visible = false;
-                blnUsarEnble[g] = false;
+                arrLblSts[unitIndex].Visible = false;
+                arrLblTag[unitIndex].Visible = false;
+                arrLblLoc[unitIndex].Visible = false;
+                arrLblUnit[unitIndex].Visible = false;
+                blnUsarEnble[unitIndex] = false;
             }
-            if (flag == 0) arrPnl[g].Visible = false;
+            if (flag == 0) arrPnl[unitIndex].Visible = false;
 
         }
 

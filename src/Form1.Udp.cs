@@ -96,7 +96,7 @@ namespace ZENVOVIK
                 return;
             }
             int readValue;
-            int tempAlarmCount = 0;
+            int unitIndex = 0;
             IPEndPoint ip = new IPEndPoint(IPAddress.Any, PORT_NUMBER);
 
             //block until received     
@@ -137,412 +137,412 @@ namespace ZENVOVIK
                 switch (__UDP_Reading.id)
                 {
                     case "1":
-                        tempAlarmCount = 0;
-                        blnEnble[tempAlarmCount] = true;
-                        MainReading[tempAlarmCount] = Convert.ToInt32(__UDP_Reading.rIN);
+                        unitIndex = 0;
+                        blnEnble[unitIndex] = true;
+                        MainReading[unitIndex] = Convert.ToInt32(__UDP_Reading.rIN);
                         readValue = Convert.ToInt32(__UDP_Reading.rST);
                         if ((readValue & 0x01) == 1)
-                            blnAlarmStat[tempAlarmCount] = true;
+                            blnAlarmStat[unitIndex] = true;
                         else
-                            blnAlarmStat[tempAlarmCount] = false;
+                            blnAlarmStat[unitIndex] = false;
                         readValue = Convert.ToInt32(__UDP_Reading.rST) >> 1;
                         if ((readValue & 0x01) == 1)
-                            blnFlash[tempAlarmCount] = true;
+                            blnFlash[unitIndex] = true;
                         else
-                            blnFlash[tempAlarmCount] = false;
+                            blnFlash[unitIndex] = false;
                         readValue = Convert.ToInt32(__UDP_Reading.rST) >> 2;
                         if ((readValue & 0x01) == 1)
-                            blnDetectorFail[tempAlarmCount] = true;
+                            blnDetectorFail[unitIndex] = true;
                         else
-                            blnDetectorFail[tempAlarmCount] = false;
+                            blnDetectorFail[unitIndex] = false;
                         readValue = Convert.ToInt32(__UDP_Reading.rST) >> 3;
                         if ((readValue & 0x01) == 1)
-                            blnEHTFail[tempAlarmCount] = true;
+                            blnEHTFail[unitIndex] = true;
                         else
-                            blnEHTFail[tempAlarmCount] = false;
+                            blnEHTFail[unitIndex] = false;
 
                         break;
                     case "2":
-                        tempAlarmCount = 1;
-                        blnEnble[tempAlarmCount] = true;
-                        MainReading[tempAlarmCount] = Convert.ToInt32(__UDP_Reading.rIN);
+                        unitIndex = 1;
+                        blnEnble[unitIndex] = true;
+                        MainReading[unitIndex] = Convert.ToInt32(__UDP_Reading.rIN);
                         readValue = Convert.ToInt32(__UDP_Reading.rST);
                         if ((readValue & 0x01) == 1)
-                            blnAlarmStat[tempAlarmCount] = true;
+                            blnAlarmStat[unitIndex] = true;
                         else
-                            blnAlarmStat[tempAlarmCount] = false;
+                            blnAlarmStat[unitIndex] = false;
                         readValue = Convert.ToInt32(__UDP_Reading.rST) >> 1;
                         if ((readValue & 0x01) == 1)
-                            blnFlash[tempAlarmCount] = true;
+                            blnFlash[unitIndex] = true;
                         else
-                            blnFlash[tempAlarmCount] = false;
+                            blnFlash[unitIndex] = false;
                         readValue = Convert.ToInt32(__UDP_Reading.rST) >> 2;
                         if ((readValue & 0x01) == 1)
-                            blnDetectorFail[tempAlarmCount] = true;
+                            blnDetectorFail[unitIndex] = true;
                         else
-                            blnDetectorFail[tempAlarmCount] = false;
+                            blnDetectorFail[unitIndex] = false;
                         readValue = Convert.ToInt32(__UDP_Reading.rST) >> 3;
                         if ((readValue & 0x01) == 1)
-                            blnEHTFail[tempAlarmCount] = true;
+                            blnEHTFail[unitIndex] = true;
                         else
-                            blnEHTFail[tempAlarmCount] = false;
+                            blnEHTFail[unitIndex] = false;
                         break;
                     case "3":
-                        tempAlarmCount = 2;
-                        blnEnble[tempAlarmCount] = true;
-                        MainReading[tempAlarmCount] = Convert.ToInt32(__UDP_Reading.rIN);
+                        unitIndex = 2;
+                        blnEnble[unitIndex] = true;
+                        MainReading[unitIndex] = Convert.ToInt32(__UDP_Reading.rIN);
                         readValue = Convert.ToInt32(__UDP_Reading.rST);
                         if ((readValue & 0x01) == 1)
-                            blnAlarmStat[tempAlarmCount] = true;
+                            blnAlarmStat[unitIndex] = true;
                         else
-                            blnAlarmStat[tempAlarmCount] = false;
+                            blnAlarmStat[unitIndex] = false;
                         readValue = Convert.ToInt32(__UDP_Reading.rST) >> 1;
                         if ((readValue & 0x01) == 1)
-                            blnFlash[tempAlarmCount] = true;
+                            blnFlash[unitIndex] = true;
                         else
-                            blnFlash[tempAlarmCount] = false;
+                            blnFlash[unitIndex] = false;
                         readValue = Convert.ToInt32(__UDP_Reading.rST) >> 2;
                         if ((readValue & 0x01) == 1)
-                            blnDetectorFail[tempAlarmCount] = true;
+                            blnDetectorFail[unitIndex] = true;
                         else
-                            blnDetectorFail[tempAlarmCount] = false;
+                            blnDetectorFail[unitIndex] = false;
                         readValue = Convert.ToInt32(__UDP_Reading.rST) >> 3;
                         if ((readValue & 0x01) == 1)
-                            blnEHTFail[tempAlarmCount] = true;
+                            blnEHTFail[unitIndex] = true;
                         else
-                            blnEHTFail[tempAlarmCount] = false;
+                            blnEHTFail[unitIndex] = false;
                         break;
                     case "4":
-                        tempAlarmCount = 3;
-                        blnEnble[tempAlarmCount] = true;
-                        MainReading[tempAlarmCount] = Convert.ToInt32(__UDP_Reading.rIN);
+                        unitIndex = 3;
+                        blnEnble[unitIndex] = true;
+                        MainReading[unitIndex] = Convert.ToInt32(__UDP_Reading.rIN);
                         readValue = Convert.ToInt32(__UDP_Reading.rST);
                         if ((readValue & 0x01) == 1)
-                            blnAlarmStat[tempAlarmCount] = true;
+                            blnAlarmStat[unitIndex] = true;
                         else
-                            blnAlarmStat[tempAlarmCount] = false;
+                            blnAlarmStat[unitIndex] = false;
                         readValue = Convert.ToInt32(__UDP_Reading.rST) >> 1;
                         if ((readValue & 0x01) == 1)
-                            blnFlash[tempAlarmCount] = true;
+                            blnFlash[unitIndex] = true;
                         else
-                            blnFlash[tempAlarmCount] = false;
+                            blnFlash[unitIndex] = false;
                         readValue = Convert.ToInt32(__UDP_Reading.rST) >> 2;
                         if ((readValue & 0x01) == 1)
-                            blnDetectorFail[tempAlarmCount] = true;
+                            blnDetectorFail[unitIndex] = true;
                         else
-                            blnDetectorFail[tempAlarmCount] = false;
+                            blnDetectorFail[unitIndex] = false;
                         readValue = Convert.ToInt32(__UDP_Reading.rST) >> 3;
                         if ((readValue & 0x01) == 1)
-                            blnEHTFail[tempAlarmCount] = true;
+                            blnEHTFail[unitIndex] = true;
                         else
-                            blnEHTFail[tempAlarmCount] = false;
+                            blnEHTFail[unitIndex] = false;
                         break;
                     case "5":
-                        tempAlarmCount = 4;
-                        blnEnble[tempAlarmCount] = true;
-                        MainReading[tempAlarmCount] = Convert.ToInt32(__UDP_Reading.rIN);
+                        unitIndex = 4;
+                        blnEnble[unitIndex] = true;
+                        MainReading[unitIndex] = Convert.ToInt32(__UDP_Reading.rIN);
                         readValue = Convert.ToInt32(__UDP_Reading.rST);
                         if ((readValue & 0x01) == 1)
-                            blnAlarmStat[tempAlarmCount] = true;
+                            blnAlarmStat[unitIndex] = true;
                         else
-                            blnAlarmStat[tempAlarmCount] = false;
+                            blnAlarmStat[unitIndex] = false;
                         readValue = Convert.ToInt32(__UDP_Reading.rST) >> 1;
                         if ((readValue & 0x01) == 1)
-                            blnFlash[tempAlarmCount] = true;
+                            blnFlash[unitIndex] = true;
                         else
-                            blnFlash[tempAlarmCount] = false;
+                            blnFlash[unitIndex] = false;
                         readValue = Convert.ToInt32(__UDP_Reading.rST) >> 2;
                         if ((readValue & 0x01) == 1)
-                            blnDetectorFail[tempAlarmCount] = true;
+                            blnDetectorFail[unitIndex] = true;
                         else
-                            blnDetectorFail[tempAlarmCount] = false;
+                            blnDetectorFail[unitIndex] = false;
                         readValue = Convert.ToInt32(__UDP_Reading.rST) >> 3;
                         if ((readValue & 0x01) == 1)
-                            blnEHTFail[tempAlarmCount] = true;
+                            blnEHTFail[unitIndex] = true;
                         else
-                            blnEHTFail[tempAlarmCount] = false;
+                            blnEHTFail[unitIndex] = false;
                         break;
                     case "6":
-                        tempAlarmCount = 5;
-                        blnEnble[tempAlarmCount] = true;
-                        MainReading[tempAlarmCount] = Convert.ToInt32(__UDP_Reading.rIN);
+                        unitIndex = 5;
+                        blnEnble[unitIndex] = true;
+                        MainReading[unitIndex] = Convert.ToInt32(__UDP_Reading.rIN);
                         readValue = Convert.ToInt32(__UDP_Reading.rST);
                         if ((readValue & 0x01) == 1)
-                            blnAlarmStat[tempAlarmCount] = true;
+                            blnAlarmStat[unitIndex] = true;
                         else
-                            blnAlarmStat[tempAlarmCount] = false;
+                            blnAlarmStat[unitIndex] = false;
                         readValue = Convert.ToInt32(__UDP_Reading.rST) >> 1;
                         if ((readValue & 0x01) == 1)
-                            blnFlash[tempAlarmCount] = true;
+                            blnFlash[unitIndex] = true;
                         else
-                            blnFlash[tempAlarmCount] = false;
+                            blnFlash[unitIndex] = false;
                         readValue = Convert.ToInt32(__UDP_Reading.rST) >> 2;
                         if ((readValue & 0x01) == 1)
-                            blnDetectorFail[tempAlarmCount] = true;
+                            blnDetectorFail[unitIndex] = true;
                         else
-                            blnDetectorFail[tempAlarmCount] = false;
+                            blnDetectorFail[unitIndex] = false;
                         readValue = Convert.ToInt32(__UDP_Reading.rST) >> 3;
                         if ((readValue & 0x01) == 1)
-                            blnEHTFail[tempAlarmCount] = true;
+                            blnEHTFail[unitIndex] = true;
                         else
-                            blnEHTFail[tempAlarmCount] = false;
+                            blnEHTFail[unitIndex] = false;
                         break;
                     case "7":
-                        tempAlarmCount = 6;
-                        blnEnble[tempAlarmCount] = true;
-                        MainReading[tempAlarmCount] = Convert.ToInt32(__UDP_Reading.rIN);
+                        unitIndex = 6;
+                        blnEnble[unitIndex] = true;
+                        MainReading[unitIndex] = Convert.ToInt32(__UDP_Reading.rIN);
                         readValue = Convert.ToInt32(__UDP_Reading.rST);
                         if ((readValue & 0x01) == 1)
-                            blnAlarmStat[tempAlarmCount] = true;
+                            blnAlarmStat[unitIndex] = true;
                         else
-                            blnAlarmStat[tempAlarmCount] = false;
+                            blnAlarmStat[unitIndex] = false;
                         readValue = Convert.ToInt32(__UDP_Reading.rST) >> 1;
                         if ((readValue & 0x01) == 1)
-                            blnFlash[tempAlarmCount] = true;
+                            blnFlash[unitIndex] = true;
                         else
-                            blnFlash[tempAlarmCount] = false;
+                            blnFlash[unitIndex] = false;
                         readValue = Convert.ToInt32(__UDP_Reading.rST) >> 2;
                         if ((readValue & 0x01) == 1)
-                            blnDetectorFail[tempAlarmCount] = true;
+                            blnDetectorFail[unitIndex] = true;
                         else
-                            blnDetectorFail[tempAlarmCount] = false;
+                            blnDetectorFail[unitIndex] = false;
                         readValue = Convert.ToInt32(__UDP_Reading.rST) >> 3;
                         if ((readValue & 0x01) == 1)
-                            blnEHTFail[tempAlarmCount] = true;
+                            blnEHTFail[unitIndex] = true;
                         else
-                            blnEHTFail[tempAlarmCount] = false;
+                            blnEHTFail[unitIndex] = false;
                         break;
                     case "8":
-                        tempAlarmCount = 7;
-                        blnEnble[tempAlarmCount] = true;
-                        MainReading[tempAlarmCount] = Convert.ToInt32(__UDP_Reading.rIN);
+                        unitIndex = 7;
+                        blnEnble[unitIndex] = true;
+                        MainReading[unitIndex] = Convert.ToInt32(__UDP_Reading.rIN);
                         readValue = Convert.ToInt32(__UDP_Reading.rST);
                         if ((readValue & 0x01) == 1)
-                            blnAlarmStat[tempAlarmCount] = true;
+                            blnAlarmStat[unitIndex] = true;
                         else
-                            blnAlarmStat[tempAlarmCount] = false;
+                            blnAlarmStat[unitIndex] = false;
                         readValue = Convert.ToInt32(__UDP_Reading.rST) >> 1;
                         if ((readValue & 0x01) == 1)
-                            blnFlash[tempAlarmCount] = true;
+                            blnFlash[unitIndex] = true;
                         else
-                            blnFlash[tempAlarmCount] = false;
+                            blnFlash[unitIndex] = false;
                         readValue = Convert.ToInt32(__UDP_Reading.rST) >> 2;
                         if ((readValue & 0x01) == 1)
-                            blnDetectorFail[tempAlarmCount] = true;
+                            blnDetectorFail[unitIndex] = true;
                         else
-                            blnDetectorFail[tempAlarmCount] = false;
+                            blnDetectorFail[unitIndex] = false;
                         readValue = Convert.ToInt32(__UDP_Reading.rST) >> 3;
                         if ((readValue & 0x01) == 1)
-                            blnEHTFail[tempAlarmCount] = true;
+                            blnEHTFail[unitIndex] = true;
                         else
-                            blnEHTFail[tempAlarmCount] = false;
+                            blnEHTFail[unitIndex] = false;
                         break;
                     case "9":
-                        tempAlarmCount = 8;
-                        blnEnble[tempAlarmCount] = true;
-                        MainReading[tempAlarmCount] = Convert.ToInt32(__UDP_Reading.rIN);
+                        unitIndex = 8;
+                        blnEnble[unitIndex] = true;
+                        MainReading[unitIndex] = Convert.ToInt32(__UDP_Reading.rIN);
                         readValue = Convert.ToInt32(__UDP_Reading.rST);
                         if ((readValue & 0x01) == 1)
-                            blnAlarmStat[tempAlarmCount] = true;
+                            blnAlarmStat[unitIndex] = true;
                         else
-                            blnAlarmStat[tempAlarmCount] = false;
+                            blnAlarmStat[unitIndex] = false;
                         readValue = Convert.ToInt32(__UDP_Reading.rST) >> 1;
                         if ((readValue & 0x01) == 1)
-                            blnFlash[tempAlarmCount] = true;
+                            blnFlash[unitIndex] = true;
                         else
-                            blnFlash[tempAlarmCount] = false;
+                            blnFlash[unitIndex] = false;
                         readValue = Convert.ToInt32(__UDP_Reading.rST) >> 2;
                         if ((readValue & 0x01) == 1)
-                            blnDetectorFail[tempAlarmCount] = true;
+                            blnDetectorFail[unitIndex] = true;
                         else
-                            blnDetectorFail[tempAlarmCount] = false;
+                            blnDetectorFail[unitIndex] = false;
                         readValue = Convert.ToInt32(__UDP_Reading.rST) >> 3;
                         if ((readValue & 0x01) == 1)
-                            blnEHTFail[tempAlarmCount] = true;
+                            blnEHTFail[unitIndex] = true;
                         else
-                            blnEHTFail[tempAlarmCount] = false;
+                            blnEHTFail[unitIndex] = false;
                         break;
                     case "10":
-                        tempAlarmCount = 9;
-                        blnEnble[tempAlarmCount] = true;
-                        MainReading[tempAlarmCount] = Convert.ToInt32(__UDP_Reading.rIN);
+                        unitIndex = 9;
+                        blnEnble[unitIndex] = true;
+                        MainReading[unitIndex] = Convert.ToInt32(__UDP_Reading.rIN);
                         readValue = Convert.ToInt32(__UDP_Reading.rST);
                         if ((readValue & 0x01) == 1)
-                            blnAlarmStat[tempAlarmCount] = true;
+                            blnAlarmStat[unitIndex] = true;
                         else
-                            blnAlarmStat[tempAlarmCount] = false;
+                            blnAlarmStat[unitIndex] = false;
                         readValue = Convert.ToInt32(__UDP_Reading.rST) >> 1;
                         if ((readValue & 0x01) == 1)
-                            blnFlash[tempAlarmCount] = true;
+                            blnFlash[unitIndex] = true;
                         else
-                            blnFlash[tempAlarmCount] = false;
+                            blnFlash[unitIndex] = false;
                         readValue = Convert.ToInt32(__UDP_Reading.rST) >> 2;
                         if ((readValue & 0x01) == 1)
-                            blnDetectorFail[tempAlarmCount] = true;
+                            blnDetectorFail[unitIndex] = true;
                         else
-                            blnDetectorFail[tempAlarmCount] = false;
+                            blnDetectorFail[unitIndex] = false;
                         readValue = Convert.ToInt32(__UDP_Reading.rST) >> 3;
                         if ((readValue & 0x01) == 1)
-                            blnEHTFail[tempAlarmCount] = true;
+                            blnEHTFail[unitIndex] = true;
                         else
-                            blnEHTFail[tempAlarmCount] = false;
+                            blnEHTFail[unitIndex] = false;
                         break;
                     case "11":
-                        tempAlarmCount = 10;
-                        blnEnble[tempAlarmCount] = true;
-                        MainReading[tempAlarmCount] = Convert.ToInt32(__UDP_Reading.rIN);
+                        unitIndex = 10;
+                        blnEnble[unitIndex] = true;
+                        MainReading[unitIndex] = Convert.ToInt32(__UDP_Reading.rIN);
                         readValue = Convert.ToInt32(__UDP_Reading.rST);
                         if ((readValue & 0x01) == 1)
-                            blnAlarmStat[tempAlarmCount] = true;
+                            blnAlarmStat[unitIndex] = true;
                         else
-                            blnAlarmStat[tempAlarmCount] = false;
+                            blnAlarmStat[unitIndex] = false;
                         readValue = Convert.ToInt32(__UDP_Reading.rST) >> 1;
                         if ((readValue & 0x01) == 1)
-                            blnFlash[tempAlarmCount] = true;
+                            blnFlash[unitIndex] = true;
                         else
-                            blnFlash[tempAlarmCount] = false;
+                            blnFlash[unitIndex] = false;
                         readValue = Convert.ToInt32(__UDP_Reading.rST) >> 2;
                         if ((readValue & 0x01) == 1)
-                            blnDetectorFail[tempAlarmCount] = true;
+                            blnDetectorFail[unitIndex] = true;
                         else
-                            blnDetectorFail[tempAlarmCount] = false;
+                            blnDetectorFail[unitIndex] = false;
                         readValue = Convert.ToInt32(__UDP_Reading.rST) >> 3;
                         if ((readValue & 0x01) == 1)
-                            blnEHTFail[tempAlarmCount] = true;
+                            blnEHTFail[unitIndex] = true;
                         else
-                            blnEHTFail[tempAlarmCount] = false;
+                            blnEHTFail[unitIndex] = false;
                         break;
                     case "12":
-                        tempAlarmCount = 11;
-                        blnEnble[tempAlarmCount] = true;
-                        MainReading[tempAlarmCount] = Convert.ToInt32(__UDP_Reading.rIN);
+                        unitIndex = 11;
+                        blnEnble[unitIndex] = true;
+                        MainReading[unitIndex] = Convert.ToInt32(__UDP_Reading.rIN);
                         readValue = Convert.ToInt32(__UDP_Reading.rST);
                         if ((readValue & 0x01) == 1)
-                            blnAlarmStat[tempAlarmCount] = true;
+                            blnAlarmStat[unitIndex] = true;
                         else
-                            blnAlarmStat[tempAlarmCount] = false;
+                            blnAlarmStat[unitIndex] = false;
                         readValue = Convert.ToInt32(__UDP_Reading.rST) >> 1;
                         if ((readValue & 0x01) == 1)
-                            blnFlash[tempAlarmCount] = true;
+                            blnFlash[unitIndex] = true;
                         else
-                            blnFlash[tempAlarmCount] = false;
+                            blnFlash[unitIndex] = false;
                         readValue = Convert.ToInt32(__UDP_Reading.rST) >> 2;
                         if ((readValue & 0x01) == 1)
-                            blnDetectorFail[tempAlarmCount] = true;
+                            blnDetectorFail[unitIndex] = true;
                         else
-                            blnDetectorFail[tempAlarmCount] = false;
+                            blnDetectorFail[unitIndex] = false;
                         readValue = Convert.ToInt32(__UDP_Reading.rST) >> 3;
                         if ((readValue & 0x01) == 1)
-                            blnEHTFail[tempAlarmCount] = true;
+                            blnEHTFail[unitIndex] = true;
                         else
-                            blnEHTFail[tempAlarmCount] = false;
+                            blnEHTFail[unitIndex] = false;
                         break;
                     case "13":
-                        tempAlarmCount = 12;
-                        blnEnble[tempAlarmCount] = true;
-                        MainReading[tempAlarmCount] = Convert.ToInt32(__UDP_Reading.rIN);
+                        unitIndex = 12;
+                        blnEnble[unitIndex] = true;
+                        MainReading[unitIndex] = Convert.ToInt32(__UDP_Reading.rIN);
                         readValue = Convert.ToInt32(__UDP_Reading.rST);
                         if ((readValue & 0x01) == 1)
-                            blnAlarmStat[tempAlarmCount] = true;
+                            blnAlarmStat[unitIndex] = true;
                         else
-                            blnAlarmStat[tempAlarmCount] = false;
+                            blnAlarmStat[unitIndex] = false;
                         readValue = Convert.ToInt32(__UDP_Reading.rST) >> 1;
                         if ((readValue & 0x01) == 1)
-                            blnFlash[tempAlarmCount] = true;
+                            blnFlash[unitIndex] = true;
                         else
-                            blnFlash[tempAlarmCount] = false;
+                            blnFlash[unitIndex] = false;
                         readValue = Convert.ToInt32(__UDP_Reading.rST) >> 2;
                         if ((readValue & 0x01) == 1)
-                            blnDetectorFail[tempAlarmCount] = true;
+                            blnDetectorFail[unitIndex] = true;
                         else
-                            blnDetectorFail[tempAlarmCount] = false;
+                            blnDetectorFail[unitIndex] = false;
                         readValue = Convert.ToInt32(__UDP_Reading.rST) >> 3;
                         if ((readValue & 0x01) == 1)
-                            blnEHTFail[tempAlarmCount] = true;
+                            blnEHTFail[unitIndex] = true;
                         else
-                            blnEHTFail[tempAlarmCount] = false;
+                            blnEHTFail[unitIndex] = false;
                         break;
                     case "14":
-                        tempAlarmCount = 13;
-                        blnEnble[tempAlarmCount] = true;
-                        MainReading[tempAlarmCount] = Convert.ToInt32(__UDP_Reading.rIN);
+                        unitIndex = 13;
+                        blnEnble[unitIndex] = true;
+                        MainReading[unitIndex] = Convert.ToInt32(__UDP_Reading.rIN);
                         readValue = Convert.ToInt32(__UDP_Reading.rST);
                         if ((readValue & 0x01) == 1)
-                            blnAlarmStat[tempAlarmCount] = true;
+                            blnAlarmStat[unitIndex] = true;
                         else
-                            blnAlarmStat[tempAlarmCount] = false;
+                            blnAlarmStat[unitIndex] = false;
                         readValue = Convert.ToInt32(__UDP_Reading.rST) >> 1;
                         if ((readValue & 0x01) == 1)
-                            blnFlash[tempAlarmCount] = true;
+                            blnFlash[unitIndex] = true;
                         else
-                            blnFlash[tempAlarmCount] = false;
+                            blnFlash[unitIndex] = false;
                         readValue = Convert.ToInt32(__UDP_Reading.rST) >> 2;
                         if ((readValue & 0x01) == 1)
-                            blnDetectorFail[tempAlarmCount] = true;
+                            blnDetectorFail[unitIndex] = true;
                         else
-                            blnDetectorFail[tempAlarmCount] = false;
+                            blnDetectorFail[unitIndex] = false;
                         readValue = Convert.ToInt32(__UDP_Reading.rST) >> 3;
                         if ((readValue & 0x01) == 1)
-                            blnEHTFail[tempAlarmCount] = true;
+                            blnEHTFail[unitIndex] = true;
                         else
-                            blnEHTFail[tempAlarmCount] = false;
+                            blnEHTFail[unitIndex] = false;
                         break;
                     case "15":
-                        tempAlarmCount = 14;
-                        blnEnble[tempAlarmCount] = true;
-                        MainReading[tempAlarmCount] = Convert.ToInt32(__UDP_Reading.rIN);
+                        unitIndex = 14;
+                        blnEnble[unitIndex] = true;
+                        MainReading[unitIndex] = Convert.ToInt32(__UDP_Reading.rIN);
                         readValue = Convert.ToInt32(__UDP_Reading.rST);
                         if ((readValue & 0x01) == 1)
-                            blnAlarmStat[tempAlarmCount] = true;
+                            blnAlarmStat[unitIndex] = true;
                         else
-                            blnAlarmStat[tempAlarmCount] = false;
+                            blnAlarmStat[unitIndex] = false;
                         readValue = Convert.ToInt32(__UDP_Reading.rST) >> 1;
                         if ((readValue & 0x01) == 1)
-                            blnFlash[tempAlarmCount] = true;
+                            blnFlash[unitIndex] = true;
                         else
-                            blnFlash[tempAlarmCount] = false;
+                            blnFlash[unitIndex] = false;
                         readValue = Convert.ToInt32(__UDP_Reading.rST) >> 2;
                         if ((readValue & 0x01) == 1)
-                            blnDetectorFail[tempAlarmCount] = true;
+                            blnDetectorFail[unitIndex] = true;
                         else
-                            blnDetectorFail[tempAlarmCount] = false;
+                            blnDetectorFail[unitIndex] = false;
                         readValue = Convert.ToInt32(__UDP_Reading.rST) >> 3;
                         if ((readValue & 0x01) == 1)
-                            blnEHTFail[tempAlarmCount] = true;
+                            blnEHTFail[unitIndex] = true;
                         else
-                            blnEHTFail[tempAlarmCount] = false;
+                            blnEHTFail[unitIndex] = false;
                         break;
                     case "16":
-                        tempAlarmCount = 15;
-                        blnEnble[tempAlarmCount] = true;
-                        MainReading[tempAlarmCount] = Convert.ToInt32(__UDP_Reading.rIN);
+                        unitIndex = 15;
+                        blnEnble[unitIndex] = true;
+                        MainReading[unitIndex] = Convert.ToInt32(__UDP_Reading.rIN);
                         readValue = Convert.ToInt32(__UDP_Reading.rST);
                         if ((readValue & 0x01) == 1)
-                            blnAlarmStat[tempAlarmCount] = true;
+                            blnAlarmStat[unitIndex] = true;
                         else
-                            blnAlarmStat[tempAlarmCount] = false;
+                            blnAlarmStat[unitIndex] = false;
                         readValue = Convert.ToInt32(__UDP_Reading.rST) >> 1;
                         if ((readValue & 0x01) == 1)
-                            blnFlash[tempAlarmCount] = true;
+                            blnFlash[unitIndex] = true;
                         else
-                            blnFlash[tempAlarmCount] = false;
+                            blnFlash[unitIndex] = false;
                         readValue = Convert.ToInt32(__UDP_Reading.rST) >> 2;
                         if ((readValue & 0x01) == 1)
-                            blnDetectorFail[tempAlarmCount] = true;
+                            blnDetectorFail[unitIndex] = true;
                         else
-                            blnDetectorFail[tempAlarmCount] = false;
+                            blnDetectorFail[unitIndex] = false;
                         readValue = Convert.ToInt32(__UDP_Reading.rST) >> 3;
                         if ((readValue & 0x01) == 1)
-                            blnEHTFail[tempAlarmCount] = true;
+                            blnEHTFail[unitIndex] = true;
                         else
-                            blnEHTFail[tempAlarmCount] = false;
+                            blnEHTFail[unitIndex] = false;
                         break;
                     default:
                         sb.AppendLine(DateTime.Now.ToString("HH:mm:s") + "- ERROR: UDP Recvd");
                         break;
                 }
                 toolStripStatusLabel1.Text = "Data received ...";
-                sb.AppendLine(DateTime.Now.ToString("HH:mm:s") + "- UDP Recvd: " + __UDP_Reading.id+"Data: "+ MainReading[tempAlarmCount]);
+                sb.AppendLine(DateTime.Now.ToString("HH:mm:s") + "- UDP Recvd: " + __UDP_Reading.id+"Data: "+ MainReading[unitIndex]);
             }
             UDP_recvCount++;
             tssUDPCount.Text = "Data Recived Count: " + UDP_recvCount;
@@ -582,7 +582,7 @@ namespace ZENVOVIK
         private int readInc = 0;
         private int readTimerFailCount = 0;
 
-        private void doublbCli(object sender, EventArgs e)
+        private void pnlMain_DoubleClick(object sender, EventArgs e)
         {
             Panel[] pnlMain = new Panel[16] { pnl1main1, pnl1main2, pnl1main3, pnl1main4, pnl1main5, pnl1main6, pnl1main7, pnl1main8, pnl2main1, pnl2main2, pnl2main3, pnl2main4, pnl2main5, pnl2main6, pnl2main7, pnl2main8 };
             NumericUpDown[] nmrModDev = new NumericUpDown[16] { nmrModDev1S1, nmrModDev1S2, nmrModDev1S3, nmrModDev1S4, nmrModDev1S5, nmrModDev1S6, nmrModDev1S7, nmrModDev1S8, nmrModDev2S1, nmrModDev2S2, nmrModDev2S3, nmrModDev2S4, nmrModDev2S5, nmrModDev2S6, nmrModDev2S7, nmrModDev2S8 };
