@@ -110,7 +110,6 @@ namespace ZENVOVIK
                                       MessageBoxIcon.Warning);
                     return;
                 }
-                string newfilename = pickedDate + ".xlsx";
                 // filename already starts with a backslash, so it is appended straight to the
                 // chosen folder path.
                 string targetPath = newFolderPathAndName + filename;
@@ -137,11 +136,7 @@ namespace ZENVOVIK
         /// </summary>
         public UInt16 Sub_BytesToUInt16(byte lbMSB, byte lbLSB)
         {
-            UInt16 sub_BytesToUInt16;
-
-            sub_BytesToUInt16 = (UInt16)((UInt16)((UInt16)(lbMSB * 256) + lbLSB));
-
-            return (sub_BytesToUInt16);
+            return (UInt16)(lbMSB * 256 + lbLSB);
         }
 
         private void aboutToolStripMenuItem_Click(object sender, EventArgs e)

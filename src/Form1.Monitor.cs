@@ -40,14 +40,14 @@ namespace ZENVOVIK
         /// </summary>
         private void tmrModbus_Tick(object sender, EventArgs e)
         {
-            string f1 = Environment.CurrentDirectory + "\\" + "log";
-            if (!Directory.Exists(f1))
-                Directory.CreateDirectory(f1);
+            string logFolder = Environment.CurrentDirectory + "\\" + "log";
+            if (!Directory.Exists(logFolder))
+                Directory.CreateDirectory(logFolder);
 
             // The same day-first date pattern names the log, the spreadsheet and the chart lookup.
             // That is why all records for one day end up in one file.
             string fname = "\\" + DateTime.Now.ToString("dd-M-yyyy") + ".log";
-            string fpath1 = f1 + fname;
+            string logPath = logFolder + fname;
 
             toolStripStatusLabel1.Text = "Scanning...";
             sb.AppendLine("Timer - Enter timer... ");
@@ -252,7 +252,7 @@ namespace ZENVOVIK
             sb.Append("Timer - Exit timer...\n");
             // The log built up during this tick is written once to the day's file. Clearing the
             // builder afterwards means the next tick does not write the same lines again.
-            File.AppendAllText(fpath1, sb.ToString());
+            File.AppendAllText(logPath, sb.ToString());
 
             toolStripStatusLabel1.Text = "Display Refreshed";
             sb.Clear();
@@ -271,7 +271,6 @@ namespace ZENVOVIK
 
             String path;
             string folder = Environment.CurrentDirectory + "\\" + "ExcelData";
-            string path1 = Environment.CurrentDirectory + "\\Alarm_Files";
 
             //Checking if the ExcelData folder exists or not and create if not
             if (!Directory.Exists(folder))
@@ -369,7 +368,7 @@ namespace ZENVOVIK
                 int rowNo2 = worksheet2.Dimension.End.Row + 1;
 
                 //Writing Time in excel
-                worksheet.Cells[rowNo, 1].Value = (DateTime.Now.ToString("HH:mm:s")).ToString();
+                worksheet.Cells[rowNo, 1].Value = DateTime.Now.ToString("HH:mm:s");
 
                 //Writing Readings in excel
                 for (int i = 0; i < MainReading.Length; i++)
@@ -385,7 +384,7 @@ namespace ZENVOVIK
                         if (blnAlarmStat[i])
                         {
                             //Writing time of the event occured
-                            worksheet2.Cells[rowNo2, 1].Value = (DateTime.Now.ToString("HH:mm:s")).ToString();
+                            worksheet2.Cells[rowNo2, 1].Value = DateTime.Now.ToString("HH:mm:s");
 
                             //Wrriting if the event was that ALarm is ON
                             worksheet2.Cells[rowNo2, i + 2].Value = "On";
@@ -393,7 +392,7 @@ namespace ZENVOVIK
                         else
                         {
                             //Writing time of the event occured
-                            worksheet2.Cells[rowNo2, 1].Value = (DateTime.Now.ToString("HH:mm:s")).ToString();
+                            worksheet2.Cells[rowNo2, 1].Value = DateTime.Now.ToString("HH:mm:s");
 
                             //Wrriting if the event was that ALarm is OFF
                             worksheet2.Cells[rowNo2, i + 2].Value = "Off";
@@ -764,7 +763,7 @@ namespace ZENVOVIK
             // To indicate background worker is running
             blnBackWork = true;
 
-            int[] readHoldingRegister;
+            int[] readInputRegister;
             bool[] readDiscreteRegister;
 
             for (byte i = 0; i < 16; i++)
@@ -801,13 +800,13 @@ namespace ZENVOVIK
                             try
                             {
                                 // Input register 0 holds the reading.
-                                readHoldingRegister = modbusClient.ReadInputRegisters(0, 2);
+                                readInputRegister = modbusClient.ReadInputRegisters(0, 2);
 
                                 // Update main reading
-                                MainReading[i] = readHoldingRegister[0];
+                                MainReading[i] = readInputRegister[0];
 
 
-                                readHoldingRegister[0] = 0;
+                                readInputRegister[0] = 0;
 
                                 // Addes 500ms daly on the backgroud worker thread to get the latest discrete values 
                                 Thread.Sleep(500);
@@ -864,8 +863,6 @@ namespace ZENVOVIK
         {
             // Check selected chart element
             HitTestResult result = chart1.HitTest(e.X, e.Y);
-
-            CalloutAnnotation annotation = new CalloutAnnotation();
         }
 
         /// <summary>
@@ -875,8 +872,6 @@ namespace ZENVOVIK
         private void chart1_GetToolTipText(object sender, ToolTipEventArgs e)
         {
             HitTestResult result = chart1.HitTest(e.X, e.Y);
-
-            CalloutAnnotation annotation = new CalloutAnnotation();
 
             toolTip1.RemoveAll();
 
@@ -898,10 +893,6 @@ namespace ZENVOVIK
 
                             if (point != null)
                             {
-                                //  Get axis scaleview position
-                                double valueX_position = result1.ChartArea.AxisX.ValueToPixelPosition(point.XValue);
-                                double valueY_position = result1.ChartArea.AxisY.ValueToPixelPosition(point.YValues[0]);
-
                                 //callout pop on mouse move  
                                 toolTip1.Show(point.AxisLabel + " , " + point.YValues[0], chart1, e.X, e.Y - 15);
                             }

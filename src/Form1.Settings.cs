@@ -440,11 +440,11 @@ namespace ZENVOVIK
         private void btnConnect_Click(object sender, EventArgs e)
         {
             string strIp = txtIp.Text;
-            int strPort = Convert.ToInt32(nmrPortNo.Value);
+            int portNo = Convert.ToInt32(nmrPortNo.Value);
             bool ipStatus = IPAddress.TryParse(strIp, out IP);
             // The port check only sets an error marker. The IP parse alone decides whether the new
             // settings are applied.
-            if (strPort == 0)
+            if (portNo == 0)
             {
                 errMain.SetError(nmrPortNo, "Incorrect Port no.");
             }
@@ -456,7 +456,7 @@ namespace ZENVOVIK
                 pnlEPT.Enabled = true;
                 pnlDC.Enabled = true;
                 IpMain = strIp;
-                PortNo = strPort;
+                PortNo = portNo;
                 Alm_Interval = nmrAlmInterval.Value * 60 * 1000; //1000 milliseconds=1 second
                 Eht_Det_Interval = nmrEHTInterval.Value * 60 * 1000;
                 // The new scan time takes effect immediately on the running timer.

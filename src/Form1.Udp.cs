@@ -45,7 +45,7 @@ namespace ZENVOVIK
 
         //UDP
         Thread t = null;
-        readonly UdpClient udp = new UdpClient(10005);
+        readonly UdpClient udp = new UdpClient(PORT_NUMBER);
         IAsyncResult ar_ = null;
         bool[] blnSet = new bool[16];
 

@@ -63,7 +63,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
                         result.ChartElementType = ChartElementType.DataPoint;
                         result.PointIndex = i;
                         result.Object = point;
-                        result.ChartArea = area;
                         return result;
                     }
                 }
@@ -289,7 +288,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public ChartElementType ChartElementType { get; set; } = ChartElementType.Nothing;
         public int PointIndex { get; set; } = -1;
         public object Object { get; set; }
-        public ChartArea ChartArea { get; set; }
     }
 
     public class ToolTipEventArgs : EventArgs
@@ -302,12 +300,5 @@ namespace System.Windows.Forms.DataVisualization.Charting
             X = x;
             Y = y;
         }
-    }
-
-    /// <summary>
-    /// Form1 creates one on mouse moves but never shows it; the stand-in draws nothing for it.
-    /// </summary>
-    public class CalloutAnnotation
-    {
     }
 }
