@@ -44,9 +44,9 @@ namespace ZENVOVIK
         int EHT_DET_Fail_Count = 0;
 
         //UDP
-        Thread t = null;
+        Thread listenThread = null;
         readonly UdpClient udp = new UdpClient(PORT_NUMBER);
-        IAsyncResult ar_ = null;
+        IAsyncResult pendingReceive = null;
         bool[] blnSet = new bool[16];
 
         private IContainer components = null;
@@ -59,7 +59,7 @@ namespace ZENVOVIK
         #region "UDP Connectivity"
         public void Udp_Start()
         {
-            if (t != null)
+            if (listenThread != null)
             {
                 throw new Exception("Already started, stop first");
             }
@@ -79,7 +79,7 @@ namespace ZENVOVIK
 
         void StartListening()
         {
-            ar_ = udp.BeginReceive(Receive, new object());
+            pendingReceive = udp.BeginReceive(Receive, new object());
         }
 
         void Receive(IAsyncResult ar)
